@@ -128,12 +128,12 @@ public class ChangingWeather : MonoBehaviour {
 		isSnow = false;
 
 		for (int i=0; i<rain.Length; i++) {
-			rain [i].gameObject.SetActive(false);
+			rain [i].SetActive(false);
 
 		}
 
 		for (int i=0; i<snow.Length; i++) {
-			snow[i].gameObject.SetActive(false);
+			snow[i].SetActive(false);
 			
 		}
 
@@ -143,7 +143,7 @@ public class ChangingWeather : MonoBehaviour {
 
 
 		for (int i=0; i<rain.Length; i++) {
-			rain [i].gameObject.SetActive(true);
+			rain [i].SetActive(true);
 		}
 
 
@@ -151,7 +151,7 @@ public class ChangingWeather : MonoBehaviour {
 	void EnableSnow (){
 
 		for (int i=0; i<snow.Length; i++) {
-			snow[i].gameObject.SetActive(true);
+			snow[i].SetActive(true);
 			
 		}
 

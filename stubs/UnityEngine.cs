@@ -27,7 +27,6 @@ namespace UnityEngine {
 		List<Component> components = new List<Component> ();
 		public bool activeInHierarchy = true;
 		public Transform transform = new Transform ();
-		public GameObject gameObject { get { return this; } }
 		public GameObject (string name) {
 			this.name = name;
 			made.Add (this);
