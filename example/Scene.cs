@@ -23,7 +23,7 @@ public class Scene {
 		sounds = new GameObject ("BGSoundManager").AddComponent<BGSoundManager> ();
 		sounds.gameObject.AddComponent<AudioSource> ();
 		sounds.Sounds = new AudioClip[6];
-		for (int i = 0; i < 6; i++) {
+		for (int i = 0; i < sounds.Sounds.Length; i++) {
 			sounds.Sounds[i] = new AudioClip { name = "Sound" + i };
 		}
 		weather = new GameObject ("Weather").AddComponent<ChangingWeather> ();
